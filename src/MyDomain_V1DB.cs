@@ -73,5 +73,112 @@ namespace MireTec.DAL
         public int Id { get; set; }
         public Nullable<System.DateTime> Time { get; set; }
     }
+
+    public class Ad
+    {
+        public int Id { get; set; }
+        public string Title { get; set; }
+        public Nullable<bool> Active { get; set; }
+        public Nullable<int> UserId { get; set; }
+    }
+
+    public class CartProduct
+    {
+        public int Id { get; set; }
+        public Nullable<int> ProductId { get; set; }
+    }
+
+    public class Category
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public Nullable<int> ProductTypeId { get; set; }
+    }
+
+    public class Config
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public string Value { get; set; }
+    }
+
+    public class Customer
+    {
+        public int Id { get; set; }
+        public string IdCustomer { get; set; }
+        public string Name { get; set; }
+    }
+
+    public class DomainWarehouse
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+    }
+
+    public class ExtensionDomain
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public Nullable<System.DateTime> DateCreate { get; set; }
+        public Nullable<System.DateTime> DateUpdate { get; set; }
+    }
+
+    public class ImageConfig
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+    }
+
+    public class Menu
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+    }
+
+    public class Module
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+    }
+
+    public class News
+    {
+        public int Id { get; set; }
+        public string Title { get; set; }
+        public Nullable<int> IdNewsCategory { get; set; }
+    }
+
+    public class NewsCategory
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+    }
+
+    public class OrderDomainList
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public Nullable<int> ProductId { get; set; }
+    }
+
+    public class Role
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+    }
+
+    public class RoleMenu
+    {
+        public int Id { get; set; }
+        public Nullable<int> RoleId { get; set; }
+        public Nullable<int> MenuId { get; set; }
+    }
+
+    public class SliderPartner
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public Nullable<int> UserId { get; set; }
+    }
     #endregion
 }

@@ -51,7 +51,7 @@ namespace MireTec.DAL.Repository
         {
             // Marks every column as changed, so the whole row is written on Save, including unset
             // values.
-            context.Entry(Ad).State = System.Data.EntityState.Modified;
+            context.Entry(Ad).State = System.Data.Entity.EntityState.Modified;
         }
 
         public void Save()

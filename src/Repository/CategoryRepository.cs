@@ -48,7 +48,7 @@ namespace MireTec.DAL.Repository
         {
             // Setting the state to Modified attaches a detached entity and marks all its
             // properties for update.
-            context.Entry(category).State = System.Data.EntityState.Modified;
+            context.Entry(category).State = System.Data.Entity.EntityState.Modified;
         }
 
         public void Save()

@@ -42,7 +42,7 @@ namespace MireTec.DAL.Repository
         public void UpdateConfig(Config config)
         {
             // Every column of the row is marked as changed, not just the ones edited.
-            context.Entry(config).State = System.Data.EntityState.Modified;
+            context.Entry(config).State = System.Data.Entity.EntityState.Modified;
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace MireTec.DAL.Repository
         {
             foreach (Config item in configs)
             {
-                context.Entry(item).State = System.Data.EntityState.Modified;
+                context.Entry(item).State = System.Data.Entity.EntityState.Modified;
             }
         }
 

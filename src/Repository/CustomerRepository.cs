@@ -54,7 +54,7 @@ namespace MireTec.DAL.Repository
         public void UpdateCustomer(Customer Customer)
         {
             // Marks all properties Modified, so unset values overwrite the stored ones on Save.
-            context.Entry(Customer).State = System.Data.EntityState.Modified;
+            context.Entry(Customer).State = System.Data.Entity.EntityState.Modified;
         }
 
         public void Save()

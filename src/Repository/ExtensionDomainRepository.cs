@@ -45,7 +45,7 @@ namespace MireTec.DAL.Repository
         public void UpdateDomain(ExtensionDomain domain)
         {
             // The whole row is written on Save, because every column is marked as changed.
-            context.Entry(domain).State = System.Data.EntityState.Modified;
+            context.Entry(domain).State = System.Data.Entity.EntityState.Modified;
         }
 
         public void Save()

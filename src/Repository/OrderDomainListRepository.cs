@@ -54,7 +54,7 @@ namespace MireTec.DAL.Repository
         {
             // Attaches the entity if it is detached and flags every property, so the whole row is
             // overwritten on Save.
-            context.Entry(OrderDomainList).State = System.Data.EntityState.Modified;
+            context.Entry(OrderDomainList).State = System.Data.Entity.EntityState.Modified;
         }
 
         public void Save()
