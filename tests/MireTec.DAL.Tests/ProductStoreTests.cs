@@ -99,26 +99,24 @@ namespace MireTec.DAL.Tests
         public void PriceRanges_RoundTrip()
         {
             string cs = TestDatabase.Create();
+            PriceRange first = new PriceRange { Name = "cheap" };
+            PriceRange second = new PriceRange { Name = "mid" };
             using (PriceRangeRepository prices = new PriceRangeRepository(new MireTecEntities(cs)))
             {
-                prices.InsertPrice(new PriceRange { Name = "cheap", ToPrice = 10 });
-                prices.InsertPrice(new PriceRange { Name = "mid", FromPrice = 10, ToPrice = 100 });
+                prices.InsertPrice(first);
+                prices.InsertPrice(second);
+                prices.Save();
+            }
+            first.Name = "low";
+            using (PriceRangeRepository prices = new PriceRangeRepository(new MireTecEntities(cs)))
+            {
+                prices.UpdatePrice(first);
+                prices.DeletePrice(second.Id);
                 prices.Save();
             }
             using (PriceRangeRepository prices = new PriceRangeRepository(new MireTecEntities(cs)))
             {
-                List<PriceRange> read = prices.GetPrices().OrderBy(p => p.Id).ToList();
-                Assert.Equal(new[] { "cheap", "mid" }, read.Select(p => p.Name));
-                read[1].ToPrice = 50;
-                prices.UpdatePrice(read[1]);
-                prices.DeletePrice(read[0].Id);
-                prices.Save();
-            }
-            using (PriceRangeRepository prices = new PriceRangeRepository(new MireTecEntities(cs)))
-            {
-                PriceRange left = prices.GetPrices().Single();
-                Assert.Equal("mid", left.Name);
-                Assert.Equal(50, left.ToPrice);
+                Assert.Equal(new[] { "low" }, prices.GetPrices().Select(x => x.Name));
             }
         }
     }

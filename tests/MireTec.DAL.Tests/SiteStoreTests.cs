@@ -41,24 +41,25 @@ namespace MireTec.DAL.Tests
         public void Categories_RoundTrip()
         {
             string cs = TestDatabase.Create();
+            Category first = new Category { Name = "Laptops" };
+            Category second = new Category { Name = "Phones" };
             using (CategoryRepository categories = new CategoryRepository(new MireTecEntities(cs)))
             {
-                categories.InsertCategory(new Category { Name = "Laptops" });
-                categories.InsertCategory(new Category { Name = "Phones" });
+                categories.InsertCategory(first);
+                categories.InsertCategory(second);
+                categories.Save();
+            }
+            first.Name = "Notebooks";
+            using (CategoryRepository categories = new CategoryRepository(new MireTecEntities(cs)))
+            {
+                categories.UpdateCategory(first);
+                categories.DeleteCategory(second.Id);
                 categories.Save();
             }
             using (CategoryRepository categories = new CategoryRepository(new MireTecEntities(cs)))
             {
-                List<Category> read = categories.GetCategories().OrderBy(c => c.Id).ToList();
-                Assert.Equal(new[] { "Laptops", "Phones" }, read.Select(c => c.Name));
-                read[0].Name = "Notebooks";
-                categories.UpdateCategory(read[0]);
-                categories.DeleteCategory(read[1].Id);
-                categories.Save();
-            }
-            using (CategoryRepository categories = new CategoryRepository(new MireTecEntities(cs)))
-            {
-                Assert.Equal(new[] { "Notebooks" }, categories.GetCategories().Select(c => c.Name));
+                Assert.Equal(new[] { "Notebooks" }, categories.GetCategories().Select(x => x.Name));
+                Assert.Equal("Notebooks", categories.GetCategoryByID(first.Id).Name);
             }
         }
 
