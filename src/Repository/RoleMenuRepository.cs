@@ -43,7 +43,7 @@ namespace MireTec.DAL.Repository
 
         public void DeleteRoleMenuByRole(int roleId)
         {
-            context.RoleMenus.RemoveRange(context.RoleMenus.Where(a => a.RoleId == roleId));
+            context.RoleMenus.RemoveRange(this.GetRoleMenus(roleId));
         }
 
         public void UpdateRoleMenu(RoleMenu roleMenu)
