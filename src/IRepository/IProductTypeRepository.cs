@@ -5,7 +5,7 @@ using MireTec.DAL;
 namespace MireTec.DAL.IRepository
 {
     /// <summary>
-    /// Product type store; note its lookup is spelled GetProductTypeById, unlike the ById pattern
+    /// Product type store; note its lookup is spelled GetProductTypeById, unlike the ByID pattern
     /// elsewhere.
     /// </summary>
     public interface IProductTypeRepository : IDisposable
